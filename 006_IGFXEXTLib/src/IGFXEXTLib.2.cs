@@ -4,13 +4,12 @@ namespace IGFXEXTLib {
     /// <summary>
     /// CoClassAttribute lets `new CUIExternal()` compile to creating CUIExternalClass, so code
     /// written against this interface never has to name the class. Through ICUIExternal8 it reaches
-    /// every member that interface carries, and it declares the same event source as the class.
+    /// every member that interface carries.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("7160A13D-73DA-4CEA-95B9-37356478588A")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(CUIExternalClass))]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IGFXEXTLib.ICUIExtClientNotify\0\0")]
     public interface CUIExternal : ICUIExternal8 {
     }
     
@@ -909,5 +908,7 @@ namespace IGFXEXTLib {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsParametersValid([System.Runtime.InteropServices.InAttribute()] ref byte pEscapeData, out uint pErrorCode);
+        
+        public virtual extern event ICUIExtClientNotify_NotifyEventHandler Notify;
     }
 }

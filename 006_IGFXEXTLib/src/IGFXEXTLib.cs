@@ -5,14 +5,6 @@ using System.Runtime.InteropServices;
 using System.Collections;
 namespace IGFXEXTLib
 {
-    public delegate void ICUIExtClientNotify_NotifyEventHandler();
-
-    [ComVisible(false), DefaultMember("Notify"), Guid("B0A300E8-0BCB-430A-A78B-8BA92DB2D5D9"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FDual)]
-    public interface ICUIExtClientNotify
-    {
-        void Notify();
-    }
-
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class ICUIExtClientNotify_SinkHelper : global::IGFXEXTLib.ICUIExtClientNotify
     {

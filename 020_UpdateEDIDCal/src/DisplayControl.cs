@@ -189,7 +189,7 @@ namespace UpdateEDIDCal
                         dwDevUid = 0;
                         dwDeviceType = 0;
                         dwStatus = 0;
-                        m_pCUIExternal3.EnumAttachableDevices(bstrDev1, i, ref dwDevUid, ref dwDeviceType, ref dwStatus);
+                        m_pCUIExternal3.EnumAttachableDevices(bstrDev1, i, out dwDevUid, ref dwDeviceType, out dwStatus);
                     }
                     catch (Exception ex)
                     {
@@ -217,7 +217,7 @@ namespace UpdateEDIDCal
                             dwDevUid = 0;
                             dwDeviceType = 0;
                             dwStatus = 0;
-                            m_pCUIExternal3.EnumAttachableDevices(bstrDev2, i, ref dwDevUid, ref dwDeviceType, ref dwStatus);
+                            m_pCUIExternal3.EnumAttachableDevices(bstrDev2, i, out dwDevUid, ref dwDeviceType, out dwStatus);
                         }
                         catch (Exception ex)
                         {
@@ -268,7 +268,7 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                 // Convert param buf to int array
                 uint[] iGamma = new uint[abBuf.Length / 4];
@@ -306,7 +306,7 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                 // Convert param buf to int array
                 uint[] iGamma = new uint[abBuf.Length / 4];
@@ -343,7 +343,7 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                 // Set the requested setting
                 byte[] Val = BitConverter.GetBytes(value);
@@ -352,7 +352,7 @@ namespace UpdateEDIDCal
                 abBuf[(IGFX_setting * 4) + 2] = Val[2];
                 abBuf[(IGFX_setting * 4) + 3] = Val[3];
 
-                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
             }
             catch (Exception)
             {
@@ -382,7 +382,7 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                 byte[] arraySetvalueR = BitConverter.GetBytes(aRGB[0]);
                 byte[] arraySetvalueG = BitConverter.GetBytes(aRGB[1]);
@@ -404,7 +404,7 @@ namespace UpdateEDIDCal
                 abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 2] = arraySetvalueB[2];
                 abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 3] = arraySetvalueB[3];
 
-                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
             }
             catch (Exception ex)
             {
@@ -489,7 +489,7 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_GET_SET_HUESAT_INFO_GUID, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_GET_SET_HUESAT_INFO_GUID, dwSize, ref abBuf[0], out dwOut);
 
                 byte[] uValue = BitConverter.GetBytes(nValue);
 
@@ -531,7 +531,7 @@ namespace UpdateEDIDCal
                     abBuf[2] = uId[2];
                     abBuf[3] = uId[3];
 
-                    m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                    m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                     byte[] arraySetvalueR = BitConverter.GetBytes((uint)(nPreValueR + (nTicGapR * nTickCnt)));
                     byte[] arraySetvalueG = BitConverter.GetBytes((uint)(nPreValueG + (nTicGapG * nTickCnt)));
@@ -557,7 +557,7 @@ namespace UpdateEDIDCal
                     abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 2] = arraySetvalueB[2];
                     abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 3] = arraySetvalueB[3];
 
-                    m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                    m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace UpdateEDIDCal
                     abBuf[2] = uId[2];
                     abBuf[3] = uId[3];
 
-                    m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                    m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                     byte[] Value0 = BitConverter.GetBytes(nTargetValue0);
                     byte[] Value1 = BitConverter.GetBytes(nTargetValue1);
@@ -592,7 +592,7 @@ namespace UpdateEDIDCal
                     abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 2] = Value2[2];
                     abBuf[((int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4) + 3] = Value2[3];
 
-                    m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                    m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
                     // Stopping only after the final write guarantees the targets are applied once.
                     // An exception on that tick leaves the timer running, and the next tick
@@ -628,9 +628,9 @@ namespace UpdateEDIDCal
                 abBuf[2] = uId[2];
                 abBuf[3] = uId[3];
 
-                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.GetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
 
-                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], ref dwOut);
+                m_pCUIExternal8.SetDeviceData(IGFX_DESKTOP_GAMMA, dwSize, ref abBuf[0], out dwOut);
             }
             catch (Exception)
             {

@@ -177,7 +177,7 @@ namespace WinControl
                         uidMonitor = 0;
                         dwDeviceType = 0;
                         dwStatus = 0;
-                        m_pCUIExternal3.EnumAttachableDevices(bstrDev1, index, ref uidMonitor, ref dwDeviceType, ref dwStatus);
+                        m_pCUIExternal3.EnumAttachableDevices(bstrDev1, index, out uidMonitor, ref dwDeviceType, out dwStatus);
                     }
                     catch (Exception ex)
                     {
@@ -201,7 +201,7 @@ namespace WinControl
                             uidMonitor = 0;
                             dwDeviceType = 0;
                             dwStatus = 0;
-                            m_pCUIExternal3.EnumAttachableDevices(bstrDev2, index, ref uidMonitor, ref dwDeviceType, ref dwStatus);
+                            m_pCUIExternal3.EnumAttachableDevices(bstrDev2, index, out uidMonitor, ref dwDeviceType, out dwStatus);
                         }
                         catch (Exception ex)
                         {
@@ -247,7 +247,7 @@ namespace WinControl
                 arrPropJade[1] = arrDispID1[1];
                 arrPropJade[2] = arrDispID1[2];
                 arrPropJade[3] = arrDispID1[3];
-                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                 uint[] arrRxGammaJade = new uint[(arrPropJade.Length / 4)];
                 // Turns the bytes back into slots so each value can be reached by its enum index.
                 System.Buffer.BlockCopy(arrPropJade, 0, arrRxGammaJade, 0, arrPropJade.Length);
@@ -278,7 +278,7 @@ namespace WinControl
                 arrPropJade[1] = arrDispID1[1];
                 arrPropJade[2] = arrDispID1[2];
                 arrPropJade[3] = arrDispID1[3];
-                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                 uint[] arrRxGammaJade = new uint[(arrPropJade.Length / 4)];
                 System.Buffer.BlockCopy(arrPropJade, 0, arrRxGammaJade, 0, arrPropJade.Length);
                 PreValueR = arrRxGammaJade[(int)IGFX_Setting.IGFX_REDBRIGHTNESS];
@@ -311,7 +311,7 @@ namespace WinControl
                 arrPropJade[2] = arrDispID1[2];
                 arrPropJade[3] = arrDispID1[3];
 
-                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                 // The index is the enum value minus IGFX_REDBRIGHTNESS, which maps red, green and
                 // blue to 0, 1 and 2 of aRGB.
                 byte[] arrSetRedBrightness = BitConverter.GetBytes(aRGB[(int)IGFX_Setting.IGFX_REDBRIGHTNESS - (int)IGFX_Setting.IGFX_REDBRIGHTNESS]);
@@ -335,7 +335,7 @@ namespace WinControl
                 arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 2] = arrSetBlueBrightness[2];
                 arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 3] = arrSetBlueBrightness[3];
 
-                m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
             }
             catch (Exception ex)
             {
@@ -364,14 +364,14 @@ namespace WinControl
                 arrPropJade[2] = arrDispID1[2];
                 arrPropJade[3] = arrDispID1[3];
 
-                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                 byte[] arrSetValue = BitConverter.GetBytes(value);
                 arrPropJade[IGFX_setting * 4] = arrSetValue[0];
                 arrPropJade[IGFX_setting * 4 + 1] = arrSetValue[1];
                 arrPropJade[IGFX_setting * 4 + 2] = arrSetValue[2];
                 arrPropJade[IGFX_setting * 4 + 3] = arrSetValue[3];
 
-                m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
             }
             catch (Exception ex)
             {
@@ -458,7 +458,7 @@ namespace WinControl
                 arrPropJade[1] = arrDispID1[1];
                 arrPropJade[2] = arrDispID1[2];
                 arrPropJade[3] = arrDispID1[3];
-                m_pCUIExternal8.GetDeviceData(ref IGFX_GET_SET_HUESAT_INFO_GUID, nLen, ref arrPropJade[0], ref pSize);
+                m_pCUIExternal8.GetDeviceData(ref IGFX_GET_SET_HUESAT_INFO_GUID, nLen, ref arrPropJade[0], out pSize);
 
                 byte[] arrSetSaturationData = BitConverter.GetBytes(nValue);
 
@@ -499,7 +499,7 @@ namespace WinControl
 
                     // The block is read again on every tick so that slots other than the three
                     // brightness values keep what the driver currently holds.
-                    m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                    m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                     byte[] arrSetValueR = BitConverter.GetBytes(nPreValueR + (nTicGapR * nTickCnt));
                     byte[] arrSetValueG = BitConverter.GetBytes(nPreValueG + (nTicGapG * nTickCnt));
                     byte[] arrSetValueB = BitConverter.GetBytes(nPreValueB + (nTicGapB * nTickCnt));
@@ -522,7 +522,7 @@ namespace WinControl
                     arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 2] = arrSetValueB[2];
                     arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 3] = arrSetValueB[3];
 
-                    m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                    m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                 }
                 else
                 {
@@ -533,7 +533,7 @@ namespace WinControl
                     arrPropJade[2] = arrDispID1[2];
                     arrPropJade[3] = arrDispID1[3];
 
-                    m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                    m_pCUIExternal8.GetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
                     byte[] arrSetValueR = BitConverter.GetBytes(nTargetValue0);
                     byte[] arrSetValueG = BitConverter.GetBytes(nTargetValue1);
                     byte[] arrSetValueB = BitConverter.GetBytes(nTargetValue2);
@@ -554,7 +554,7 @@ namespace WinControl
                     arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 2] = arrSetValueB[2];
                     arrPropJade[(int)IGFX_Setting.IGFX_BLUEBRIGHTNESS * 4 + 3] = arrSetValueB[3];
 
-                    m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], ref pSize);
+                    m_pCUIExternal8.SetDeviceData(ref IGFX_DESKTOP_GAMMA, nLen, ref arrPropJade[0], out pSize);
 
                     // The timer is stopped only after the final write. If that write throws, the
                     // catch below runs and the timer keeps firing with a growing tick count.
