@@ -116,7 +116,6 @@ namespace LG_Control_Center
         public LG_Control_Center.LGSmartOnModule.LGSmartOnModule SmartOnModule;
         public LG_Control_Center.FanModeGUI.FanModeUserControl FanMode_Module;
         public LG_Control_Center.TouchpadModule.TouchpadModule TouchpadModule;
-        public LG_Control_Center.BluetoothModule.BluetoothModule BluetoothModule;
         public LG_Control_Center.DisplaySettingModule.DisplaySettingModule DisplaySettingModule;
         public LG_Control_Center.OSDSettingModule.OSDSettingModule HotkeyLockSettingModule;
         public LG_Control_Center.NetPriorityModule.NetPriorityModule NetPriorityModule;
@@ -126,7 +125,6 @@ namespace LG_Control_Center
         public LG_Control_Center.WirelessPwrModule.WirelessPwrModule WirelessPwrModule;
         public LG_Control_Center.AirPlaneModeModule.AirPlaneModeModule AirPlaneModeModule;
         public LG_Control_Center.WebcamSettingModule.WebcamSettingModule WebcamSettingModule;
-        public LG_Control_Center.BoostModeModule.BoostModeModule BoostModeModule;
         public LG_Control_Center.TouchScreenModule.TouchScreenModule TouchScreenModule;
         public LG_Control_Center.BacklitKeyboardModule.BacklitKeyboardModule BacklitKeyboardModule;
         public LG_Control_Center.ColorTempSettingModule.ColorTempSettingModule ColorTempSettingModule;
