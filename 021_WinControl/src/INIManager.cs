@@ -26,7 +26,7 @@ namespace WinControl
         );
 
         [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern long WritePrivateProfileString(
+        internal static extern long WritePrivateProfileString(
                   string Section,	   // 섹션 이름
                   string Key,		// 키 이름
                   string Value,	// 기록할 문자열
