@@ -92,6 +92,8 @@ namespace Tests
             Assert.Equal(-1, Programs.Run("AdminProcCtrl"));
             Assert.Equal(-1, Programs.Run("AdminProcCtrl", "SetUAC2"));
             Assert.Equal(-1, new WindowsControl().Get_UACStatus());
+            // No touch screen registered here.
+            Assert.Equal(-1, Programs.Run("AdminProcCtrl", "SetTouchScreenOff"));
         }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
+using System.Management;
 using System.ServiceProcess;
+using LGDeviceCtrlLib;
 using Microsoft.Win32;
 using WinControl;
 
@@ -34,6 +37,10 @@ namespace AdminProcCtrl
                     case "SetUAC3":
                         SetUAC(args[0][6] - '0');
                         return winCtrl.Get_UACStatus();
+                    case "SetTouchScreenOn":
+                    case "SetTouchScreenOff":
+                        SetTouchScreen(args[0] == "SetTouchScreenOn");
+                        return new LGDeviceController().Get_TouchScreenMode();
                 }
             }
             catch (Exception ex)
@@ -74,6 +81,43 @@ namespace AdminProcCtrl
                 using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(WindowsControl.FirewallPolicyKey + strProfile, true))
                 {
                     rk.SetValue("EnableFirewall", nValue, RegistryValueKind.DWord);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Finds the touch screen the way LGDeviceController.Get_TouchScreenMode does (the HID class
+        /// entry named "HID-compliant touch screen" gives the hardware id of its PnP device) and
+        /// enables or disables that device.
+        /// </summary>
+        static void SetTouchScreen(bool bOn)
+        {
+            string strHID = "";
+            using (RegistryKey rkClass = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Class\{745a17a0-74d3-11d0-b6fe-00a0c90f57da}"))
+            {
+                foreach (string ks in rkClass.GetSubKeyNames().Where(k => !k.Contains("Properties")))
+                {
+                    using (RegistryKey rk = rkClass.OpenSubKey(ks))
+                    {
+                        if (((string)rk.GetValue("DriverDesc", "")).Contains("HID-compliant touch screen"))
+                        {
+                            strHID = (string)rk.GetValue("MatchingDeviceId", "");
+                        }
+                    }
+                }
+            }
+            if (strHID == "")
+            {
+                return;
+            }
+
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity");
+            foreach (ManagementObject mo in searcher.Get())
+            {
+                string[] hwid = (string[])mo["HardwareID"];
+                if (hwid != null && hwid.Any(id => id.Contains(strHID)))
+                {
+                    mo.InvokeMethod(bOn ? "Enable" : "Disable", null);
                 }
             }
         }
