@@ -72,7 +72,7 @@ namespace SetDispGamma
         private static void SetDisplayTemp()
         {
             // Without the settings file the ramp is never touched.
-            if (!File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Fabrikam Software\Fabrikam Panel\DispGamma.ini"))
+            if (!File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELSALIO Software\SELSALIO Control Center\DispGamma.ini"))
             {
                 return;
             }
@@ -213,9 +213,9 @@ namespace SetDispGamma
 
         public static void IniFile()
         {
-            if (File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Fabrikam Software\Fabrikam Panel\DispGamma.ini"))
+            if (File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELSALIO Software\SELSALIO Control Center\DispGamma.ini"))
             {
-                Path = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Fabrikam Software\Fabrikam Panel\DispGamma.ini";
+                Path = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELSALIO Software\SELSALIO Control Center\DispGamma.ini";
             }
         }
 

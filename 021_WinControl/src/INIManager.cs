@@ -46,12 +46,12 @@ namespace WinControl
         /// </summary>
         public static bool SetCalulatedOffRGBValuesToINI(int[] aRGB)
         {
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
                 return false;
             }
 
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\DispGamma.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\DispGamma.ini"))
             {
                 return false;
             }
@@ -70,12 +70,12 @@ namespace WinControl
         /// </summary>
         public static bool SetCalValueEnableToINI(bool enable)
         {
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
                 return false;
             }
 
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\DispGamma.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\DispGamma.ini"))
             {
                 return false;
             }
@@ -96,12 +96,12 @@ namespace WinControl
         {
             string sFile;
 
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
-                if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\"))
+                if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\"))
                 {
-                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\");
-                    DirectoryInfo dInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\");
+                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\");
+                    DirectoryInfo dInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\");
                     DirectorySecurity dSecurity = dInfo.GetAccessControl();
                     // Gives the Everyone group Modify rights, inherited by subfolders and files,
                     // so accounts other than the creating one can later rewrite the INI files.
@@ -112,7 +112,7 @@ namespace WinControl
                 }
             }
 
-            sFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini";
+            sFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini";
 
             try
             {
@@ -142,16 +142,16 @@ namespace WinControl
         /// </summary>
         public static bool GetCalEnableFromINI()
         {
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
                 return false;
             }
 
             string INIPath = "";
 
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
-                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini";
+                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini";
             }
 
             try
@@ -183,12 +183,12 @@ namespace WinControl
             string sFile;
 
             // 폴더 및 파일이 없는 경우 생성
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
-                if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\"))
+                if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\"))
                 {
-                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\");
-                    DirectoryInfo dInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\");
+                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\");
+                    DirectoryInfo dInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\");
                     DirectorySecurity dSecurity = dInfo.GetAccessControl();
                     SecurityIdentifier SecIdentifier = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
                     dSecurity.AddAccessRule(new FileSystemAccessRule(SecIdentifier, FileSystemRights.Modify, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
@@ -197,7 +197,7 @@ namespace WinControl
                 }
             }
 
-            sFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini";
+            sFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini";
 
             try
             {
@@ -221,16 +221,16 @@ namespace WinControl
         {
             int[] RGBValues = new int[3];
 
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
                 return RGBValues;
             }
 
             string INIPath = "";
 
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini"))
             {
-                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\CalValue.ini";
+                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini";
             }
 
             try
@@ -253,15 +253,15 @@ namespace WinControl
         {
             int[] RGBValues = new int[3];
 
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\OffValue.ini"))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\OffValue.ini"))
             {
                 return RGBValues;
             }
 
             string INIPath = "";
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\OffValue.ini"))
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\OffValue.ini"))
             {
-                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Fabrikam Apps\\Fabrikam Panel\\OffValue.ini";
+                INIPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\OffValue.ini";
             }
 
             try
