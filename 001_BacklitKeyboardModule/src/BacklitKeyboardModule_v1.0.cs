@@ -10,7 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using FontFamily = System.Windows.Media.FontFamily;
 
-namespace BacklitKeyboardModule
+namespace LG_Control_Center.BacklitKeyboardModule
 {
 	[DebuggerNonUserCode]
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]

@@ -8,7 +8,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 
-namespace ColorTempSettingModule
+namespace LG_Control_Center.ColorTempSettingModule
 {
     public partial class ColorTempSettingModule : UserControl
     {

@@ -17,7 +17,7 @@ using System.Windows.Media.Imaging;
 
 
 
-namespace EcoModeModule
+namespace LG_Control_Center.EcoModeModule
 {
     /// <summary>
     /// Interaction logic for EcoModeModule.xaml

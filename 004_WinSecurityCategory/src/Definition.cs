@@ -6,7 +6,7 @@
  * WinSecurityCategory control reads the result codes, the security module IDs and the empty-slot
  * marker from here.
  */
-namespace WinSecurityCategory
+namespace LG_Control_Center.WinSecurityCategory
 {
     static class Definition
     {

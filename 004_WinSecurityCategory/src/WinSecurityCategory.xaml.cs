@@ -17,7 +17,7 @@ using System.Threading;
 using System.Windows.Media.Animation;
 
 
-namespace WinSecurityCategory
+namespace LG_Control_Center.WinSecurityCategory
 {
     /// <summary>
     /// WinSecurityCategory.xaml에 대한 상호 작용 논리

@@ -1,4 +1,4 @@
-namespace USBChargeModule
+namespace LG_Control_Center.USBChargeModule
 {
     using System;
     using System.Resources;

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-namespace OSDSettingModule
+namespace LG_Control_Center.OSDSettingModule
 {
     /// <summary>
     /// Interaction logic for OSDSettingModule.xaml

@@ -14,7 +14,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-namespace SecondScreenModule
+namespace LG_Control_Center.SecondScreenModule
 {
     /// <summary>
     /// Interaction logic for SecondScreenModule.xaml

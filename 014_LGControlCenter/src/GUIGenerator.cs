@@ -21,7 +21,7 @@ namespace LG_Control_Center
 		/// writes columns 0 and 1.
 		/// </summary>
 		public int[,] aMainGUIDataArray = new int[(int)ModuleBase.EM_CATEGORY.COUNT, 3]; //PosX, PosY, Type
-		public int[,,] aModuleGUIDataArray = new int[(int)ModuleBase.EM_CATEGORY.COUNT, 12, 3]; //PosX, PosY, Type
+		public int[,,] aModuleGUIDataArray = new int[(int)ModuleBase.EM_CATEGORY.COUNT, Definition.WEBCAMSETTING_MODULE_ID + 1, 3]; //PosX, PosY, Type
 		public int[,,] aModuleGUIMatrix = new int[(int)ModuleBase.EM_CATEGORY.COUNT, 6, 3];
 		public int[,] aMainGUIMatrix = new int[6, 3];
 		public int[] nModuleCnt = new int[(int)ModuleBase.EM_CATEGORY.COUNT];

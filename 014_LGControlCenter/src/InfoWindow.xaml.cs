@@ -1,4 +1,3 @@
-using LG_Control_Center.Properties;
 using System;
 using System.Text;
 using System.Windows;

@@ -35,7 +35,7 @@ using System.IO;
 using Microsoft.Win32;
 using WinControl;
 using LGDeviceCtrlLib;
-using CoreAudioApi;
+using NAudio.CoreAudioApi;
 using WMIConn;
 #endregion
 
@@ -222,7 +222,7 @@ namespace LG_Control_Center
         /// replaced when a device change arrives. All volume and mute reads and writes go through
         /// it.
         /// </summary>
-        private CoreAudioApi.MMDevice mmdevice;
+        private NAudio.CoreAudioApi.MMDevice mmdevice;
         /// <summary>
         /// The first helper listens to the hotkey and notification WMI classes.
         /// AirPlaneWMIEventHelper is created only when the airplane mode module is built.
@@ -681,13 +681,13 @@ namespace LG_Control_Center
             m_LGDevicectrl = new LGDeviceController();
             try
             {
-                CoreAudioApi.MMDeviceEnumerator DevEnum = new MMDeviceEnumerator();
+                NAudio.CoreAudioApi.MMDeviceEnumerator DevEnum = new MMDeviceEnumerator();
                 Trace.WriteLine("MMDeviceEnumerator DevEnum = new MMDeviceEnumerator()");
                 // If this call throws, mmdevice stays null and the volume slot becomes -1. The
                 // mute read below then fails as well and falls back to 0.
                 mmdevice = DevEnum.GetDefaultAudioEndpoint(
-                                                                     EDataFlow.eRender,
-                                                                     ERole.eMultimedia
+                                                                     DataFlow.Render,
+                                                                     Role.Multimedia
                                                                     );
                 Trace.WriteLine("device = DevEnum.GetDefaultAudioEndpoint(EDataFlow.eRender, ERole.eMultimedia);");
                 // Turns the 0 to 1 scalar into a percentage; the +0.1 keeps float error from
@@ -4154,6 +4154,10 @@ namespace LG_Control_Center
             }
         }
 
+        private void Wlan_backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
         /// <summary>
         /// Sets airplane mode and reads it back on a mismatch. The network icon slot 11 shows the
         /// final value.
@@ -5056,8 +5060,8 @@ namespace LG_Control_Center
                     Trace.WriteLine("MMDeviceEnumerator DevEnum = new MMDeviceEnumerator()");
                     mmdevice = null;
                     mmdevice = DevEnum.GetDefaultAudioEndpoint(
-                                                                     EDataFlow.eRender,
-                                                                     ERole.eMultimedia
+                                                                     DataFlow.Render,
+                                                                     Role.Multimedia
                                                                     );
                     // The new endpoint needs its own subscription for OS volume changes to keep
                     // reaching OnAudioVolumeChanged.

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using LGDeviceCtrlLib;
-using FirewallControlModule;
-using UACControlModule;
 
 
 namespace LG_Control_Center

@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-namespace NetPriorityModule
+namespace LG_Control_Center.NetPriorityModule
 {
     /// <summary>
     /// Interaction logic for NetPriorityModule.xaml

@@ -2,7 +2,7 @@
  * Holds the shared integer constants: result codes, category and module IDs, function indexes, and
  * the pixel sizes and margins that place tiles on a grid of 246-pixel columns and 183-pixel rows.
  */
-namespace PowerSettingCategory
+namespace LG_Control_Center.PowerSettingCategory
 {
     static class Definition
     {

@@ -15,7 +15,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 
-namespace PowerSettingCategory
+namespace LG_Control_Center.PowerSettingCategory
 {
     /// <summary>
     /// Interaction logic for PowerSettingCategory.xaml

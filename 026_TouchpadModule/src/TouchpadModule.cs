@@ -1,4 +1,4 @@
-namespace TouchpadModule
+namespace LG_Control_Center.TouchpadModule
 {
     using System;
     using System.Windows;

@@ -8,7 +8,7 @@ using System.Windows.Media.Imaging;
 
 #endregion
 
-namespace USBTypeCModule {
+namespace LG_Control_Center.USBTypeCModule {
     /// <summary>
     /// Interaction logic for USBTypeCChargeModule.xaml
     /// </summary>

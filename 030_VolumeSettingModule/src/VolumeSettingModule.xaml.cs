@@ -11,7 +11,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
-namespace VolumeSettingModule
+namespace LG_Control_Center.VolumeSettingModule
 {
     public partial class VolumeSettingModule : System.Windows.Controls.UserControl
     {
