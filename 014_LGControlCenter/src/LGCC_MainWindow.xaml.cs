@@ -3713,7 +3713,7 @@ namespace LG_Control_Center
         {
             try
             {
-                string strCmdText1 = "AdminProcCtrl.exe";
+                string strCmdText1 = "AdminProcCtrl";
                 Process[] processName = Process.GetProcessesByName(strCmdText1);
                 if (processName.Length != 0)
                 {
@@ -3816,7 +3816,7 @@ namespace LG_Control_Center
             // reports.
             try
             {
-                string strCmdText1 = "AdminProcCtrl.exe";
+                string strCmdText1 = "AdminProcCtrl";
                 Process[] processName = Process.GetProcessesByName(strCmdText1);
                 if (processName.Length != 0)
                 {
@@ -4230,7 +4230,7 @@ namespace LG_Control_Center
         {
             try
             {
-                string strCmdText1 = "AdminProcCtrl.exe";
+                string strCmdText1 = "AdminProcCtrl";
                 Process[] processName = Process.GetProcessesByName(strCmdText1);
                 if (processName.Length != 0)
                 {
