@@ -30,8 +30,15 @@ namespace WMIConn
         {
             ManagementEventWatcher watcher = new ManagementEventWatcher(new ManagementScope(@"root\wmi"), new WqlEventQuery("SELECT * FROM " + strClassName));
             watcher.EventArrived += OnEventArrived;
-            watcher.Start();
-            watchers.Add(watcher);
+            try
+            {
+                watcher.Start();
+                watchers.Add(watcher);
+            }
+            catch (ManagementException)
+            {
+                // A machine without this firmware event class has nothing to listen to.
+            }
         }
 
         // The event's number is its one integer property (besides the event's TIME_CREATED).
