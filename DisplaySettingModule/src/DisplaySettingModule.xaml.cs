@@ -185,7 +185,11 @@ namespace LG_Control_Center.DisplaySettingModule
         public int ToggleValue1
         {
             get { return Toggle1.ToggleValue; }
-            set { Toggle1.ToggleValue = value; }
+            set
+            {
+                Toggle1.ToggleValue = value;
+                AutoBrightnessCtrlGrid.Visibility = (1 == value) ? Visibility.Visible : Visibility.Collapsed;
+            }
         }
 
         public int Toggle2Value

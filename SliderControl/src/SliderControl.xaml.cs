@@ -131,7 +131,7 @@ namespace SliderControl
 
         private void SliderGrid_MouseMove(object sender, MouseEventArgs e)
         {
-            if (SliderGrid.IsMouseCaptured)
+            if (SliderGrid.IsMouseCaptured && !IsThumbCentered)
             {
                 MoveThumbTo(e.GetPosition(SliderGrid).X);
             }
