@@ -135,8 +135,7 @@ namespace LGNoticeWnd
         }
 
         /// <summary>
-        /// Same lookup as Set_CurrentCultureText, but uses POPUP_CONTENT2 and leaves
-        /// ConfirmButtonText unset.
+        /// Same lookup as Set_CurrentCultureText, but uses POPUP_CONTENT2.
         /// </summary>
         public void Set_CurrentCultureText2()
         {
@@ -165,6 +164,7 @@ namespace LGNoticeWnd
                         Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(localCode);
                         Title.Text = m_ResourceManager.GetString("POPUP_TITLE");
                         Content.Text = m_ResourceManager.GetString("POPUP_CONTENT2");
+                        ConfirmButtonText.Text = m_ResourceManager.GetString("BUTTON_OK");
                         CancelButtonText.Text = m_ResourceManager.GetString("BUTTON_CANCEL");
                         ChkLabel.Content = m_ResourceManager.GetString("ChkLabel");
                     }
@@ -177,7 +177,7 @@ namespace LGNoticeWnd
         }
 
         /// <summary>
-        /// Same lookup again with POPUP_CONTENT3; it also leaves ConfirmButtonText unset.
+        /// Same lookup again with POPUP_CONTENT3; it leaves ConfirmButtonText unset.
         /// </summary>
         public void Set_CurrentCultureText3()
         {
