@@ -7,17 +7,20 @@ using Xunit;
 
 namespace Tests
 {
-    // The firmware stand-in keeps one table for the process: each test sets it through the stand-in's
-    // own Set call and puts back -1 (what a method never written reads) afterwards. The controller marks
-    // its settings in the data folder, whose creation with access rules runs only on Windows.
+    // The firmware stand-in keeps its table in ACPIMethods.dat beside the program, shipped as one laptop:
+    // each test starts from an empty table (every method reads -1, "unsupported"), sets it through the
+    // stand-in's own Set call and puts the shipped file back afterwards. The controller marks its
+    // settings in the data folder, whose creation with access rules runs only on Windows.
     public abstract class FirmwareTest : IDisposable
     {
-        static readonly int[] UsedMethods = { 0x0F, 0x30, 0x33, 0x400, 0x407, 0x409, 0x40A, 0x10B, 0x10C, 0x114 };
+        static readonly string FirmwareFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ACPIMethods.dat");
         static readonly string DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center";
+        readonly string ShippedFirmware = File.ReadAllText(FirmwareFile);
         protected readonly LGDeviceController DeviceCtrl = new LGDeviceController();
 
         protected FirmwareTest()
         {
+            File.WriteAllText(FirmwareFile, "");
             Directory.CreateDirectory(DataFolder);
         }
 
@@ -33,10 +36,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (int nMethod in UsedMethods)
-            {
-                Firmware(nMethod, -1);
-            }
+            File.WriteAllText(FirmwareFile, ShippedFirmware);
             Directory.Delete(DataFolder, true);
         }
     }

@@ -1,19 +1,25 @@
 // Stand-in for the firmware interface WMIConn.ACPIHelper (the laptop's ACPI methods, reached through
-// WMI on the real machine). It keeps the method values in one table for the whole process: what the
-// Set calls write, the Get calls read back. A method never written reads -1, the callers' "unsupported".
-using System.Collections.Concurrent;
+// WMI on the real machine). It keeps the method values in ACPIMethods.dat beside itself, one line
+// "0x<id>=0x<value>" (hex) per method, so every program of the suite sees the same firmware: the Get
+// calls read the file, the Set calls write it. A method missing from the file reads -1, the callers'
+// "unsupported".
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace WMIConn
 {
     public class ACPIHelper
     {
         private const int RESULT_FAIL = -1;
-        private static readonly ConcurrentDictionary<int, int> Methods = new ConcurrentDictionary<int, int>();
+        private static readonly string strMethodFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ACPIMethods.dat");
+        private static readonly object MethodFileLock = new object();
 
         public int GetMethod(int nMethodId)
         {
             int nValue;
-            return Methods.TryGetValue(nMethodId, out nValue) ? nValue : RESULT_FAIL;
+            return ReadMethods().TryGetValue(nMethodId, out nValue) ? nValue : RESULT_FAIL;
         }
 
         public int GetMethod2(int nMethodId)
@@ -23,8 +29,30 @@ namespace WMIConn
 
         public bool SetMethod(int nMethodId, int nValue)
         {
-            Methods[nMethodId] = nValue;
+            lock (MethodFileLock)
+            {
+                Dictionary<int, int> methods = ReadMethods();
+                methods[nMethodId] = nValue;
+                File.WriteAllLines(strMethodFile, methods.Select(m => "0x" + m.Key.ToString("X") + "=0x" + m.Value.ToString("X")));
+            }
             return true;
+        }
+
+        private static Dictionary<int, int> ReadMethods()
+        {
+            Dictionary<int, int> methods = new Dictionary<int, int>();
+            lock (MethodFileLock)
+            {
+                if (File.Exists(strMethodFile))
+                {
+                    foreach (string strLine in File.ReadAllLines(strMethodFile).Where(l => l.Contains("=")))
+                    {
+                        string[] idAndValue = strLine.Split('=');
+                        methods[Convert.ToInt32(idAndValue[0].Trim(), 16)] = Convert.ToInt32(idAndValue[1].Trim(), 16);
+                    }
+                }
+            }
+            return methods;
         }
 
         public bool SetMethod2(int nMethodId, int nValue)
