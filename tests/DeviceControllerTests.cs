@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using DTWlanLib;
 using LGDeviceCtrlLib;
 using WMIConn;
 using Xunit;
@@ -131,6 +130,8 @@ namespace Tests
         [Fact]
         public void WirelessPower_SetsAndReadsBack()
         {
+            string strWlanFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTWlanState.dat");
+            string strShipped = File.ReadAllText(strWlanFile);
             try
             {
                 Assert.Equal(1, DeviceCtrl.Set_WirelessPwrMode(1));
@@ -140,7 +141,7 @@ namespace Tests
             }
             finally
             {
-                Class1.SetDTWlanState(-1);
+                File.WriteAllText(strWlanFile, strShipped);
             }
         }
 
