@@ -145,6 +145,30 @@ namespace Tests
             }
         }
 
+        // Another program of the suite, here a second application domain with its own copy of the
+        // stand-in, reads what this one set.
+        [Fact]
+        public void AnotherProgramReadsWhatWasSet()
+        {
+            Firmware(0x407, 0);
+            Assert.Equal(1, DeviceCtrl.Set_HotkeyLockSetting(1));
+            AppDomain other = AppDomain.CreateDomain("other program", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                other.DoCallBack(ReadHotkeyLock);
+                Assert.Equal(1, other.GetData("HotkeyLock"));
+            }
+            finally
+            {
+                AppDomain.Unload(other);
+            }
+        }
+
+        static void ReadHotkeyLock()
+        {
+            AppDomain.CurrentDomain.SetData("HotkeyLock", new LGDeviceController().Get_HotkeyLockSetting());
+        }
+
         // Past the firmware's answer the fan mode asks WMI for the battery: Windows only.
         [Fact]
         public void UnsupportedFirmware_FailsWithoutWriting()
