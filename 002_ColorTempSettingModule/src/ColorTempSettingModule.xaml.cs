@@ -158,11 +158,14 @@ namespace LG_Control_Center.ColorTempSettingModule
         }
 
         /// <summary>
-        /// Any button press counts as the start of a drag. Only a left-button release ends it.
+        /// A left-button press counts as the start of a drag. Only a left-button release ends it.
         /// </summary>
         private void slider1_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            IsVolmeSliderDown = true;
+            if (e.ChangedButton == MouseButton.Left)
+            {
+                IsVolmeSliderDown = true;
+            }
         }
 
         private void slider1_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
