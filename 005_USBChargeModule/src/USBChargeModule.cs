@@ -54,7 +54,7 @@ namespace LG_Control_Center.USBChargeModule
         public void SetAccessibilityText()
         {
             Toggle1.AccessibilityToggleContentText = Title.Text + m_ResourceManager.GetString("ACCESSIBILITY_TOGGLEBUTTON");
-            Toggle1.AccessibilityToggleContentText = Content1.Text;
+            Toggle1.AccessibilityToggleContentText += Content1.Text;
             Toggle1.AccessibilityToggleStateCurrentState = m_ResourceManager.GetString("ACCESSIBILITY_CURRENTSTATE"); 
             Toggle1.AccessibilityToggleStateTextOn = m_ResourceManager.GetString("ACCESSIBILITY_ON");
             Toggle1.AccessibilityToggleStateTextOff = m_ResourceManager.GetString("ACCESSIBILITY_OFF");

@@ -39,6 +39,7 @@ namespace OnOffToggleControl
 
         public string AccessibilityToggleContentText
         {
+            get { return AutomationProperties.GetName(this); }
             set { AutomationProperties.SetName(this, value); }
         }
 
