@@ -20,6 +20,11 @@ namespace Tests
                 Assert.Equal(1, fastBoot.Get_CurrentStatus());
                 Assert.Equal(1, fastBoot.Set_Status(0));
                 Assert.Equal(0, fastBoot.Get_CurrentStatus());
+
+                using (RegistryKey rkPolicy = Registry.LocalMachine.OpenSubKey(PolicyKey, true))
+                    rkPolicy.SetValue("DesktopSwitchTimeout", 5000, RegistryValueKind.DWord);
+                Assert.Equal(1, fastBoot.Set_Status(1));
+                Assert.Equal(1, fastBoot.Get_CurrentStatus());
             }
             finally
             {

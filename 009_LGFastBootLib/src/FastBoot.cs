@@ -21,6 +21,7 @@ namespace LGFastBootLib
         {
             int nState = -1;
             RegistryKey rk = Registry.LocalMachine;
+            RegistryKey rkSetting = null;
             try
             {
                 ///////////////////////////////////////////
@@ -29,7 +30,7 @@ namespace LGFastBootLib
                 //       0 : desktop switch timeout is set with 0.
                 //       other : desktop switch timeout is set with other number.
                 ///////////////////////////////////////////
-                RegistryKey rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadSubTree);
              
                 // Any value other than 0 or -1 is returned unchanged, so callers can see a number
                 // other than 0, 1 or -1. A missing key or a non-int value throws and falls through
@@ -46,6 +47,11 @@ namespace LGFastBootLib
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (rkSetting != null)
+                    rkSetting.Close();
             }
 
             return nState;
@@ -65,16 +71,17 @@ namespace LGFastBootLib
 
             if (1 == nSetValue)    // Enable Shorten desktop login.
             {
+                RegistryKey rkSetting = null;
                 try
                 {
                     // The key is opened for writing under HKLM, which needs admin rights; without
                     // them this throws and the result stays -1.
-                    RegistryKey rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                    rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
                     nValue = (int)rkSetting.GetValue("DesktopSwitchTimeout", -1);
-                    // An existing value is left as it is, even a nonzero one, and 0 is returned;
-                    // only an absent value is written.
-                    if (-1 == nValue)
+                    // An existing zero value is left as it is and 0 is returned;
+                    // an absent or nonzero value is written.
+                    if (0 != nValue)
                     {
                         try{
                             // A zero DWord timeout is what turns fast sign-in on.
@@ -94,12 +101,18 @@ namespace LGFastBootLib
                 catch (Exception)
                 {
                 }
+                finally
+                {
+                    if (rkSetting != null)
+                        rkSetting.Close();
+                }
             }
             else if (0 == nSetValue)     // Disable Shorten desktop login.
             {
+                RegistryKey rkSetting = null;
                 try
                 {
-                    RegistryKey rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                    rkSetting = rk.OpenSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\POLICIES\SYSTEM", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
                     nValue = (int)rkSetting.GetValue("DesktopSwitchTimeout", -1);
                     if (-1 != nValue)  // remove value
@@ -125,6 +138,11 @@ namespace LGFastBootLib
                 catch (Exception)
                 {
                     nRet = -1;
+                }
+                finally
+                {
+                    if (rkSetting != null)
+                        rkSetting.Close();
                 }
             }
 
