@@ -107,7 +107,7 @@ namespace ProgressControl51x51
         }
 
         /// <summary>
-        /// Starts cycling the frames. Each call attaches the tick handler again, and the interval
+        /// Starts cycling the frames. Each call detaches and reattaches the tick handler, and the interval
         /// is set before the timer starts.
         /// </summary>
         public void Activate()
@@ -116,6 +116,8 @@ namespace ProgressControl51x51
             // ticks are not exact, and a busy dispatcher can stretch the cycle.
             TimerClock.Interval = new TimeSpan(0, 0, 0, 0, 20);
             TimerClock.IsEnabled = true;
+            ProgressImage.Visibility = Visibility.Visible;
+            TimerClock.Tick -= new EventHandler(TimerClock_Tick);
             TimerClock.Tick += new EventHandler(TimerClock_Tick);
             TimerClock.Start();
         }
@@ -150,9 +152,9 @@ namespace ProgressControl51x51
         private void TimerClock_Tick(object sender, EventArgs e)
         {
             BeginInvokeWithParameters(this.ProgressImage);
-            // The wrap test runs after the frame is shown. The index therefore climbs past 64 once
-            // before it returns to 0.
-            if (nCurrentIndex > 64) 
+            // The wrap test runs after the frame is shown. The index returns to 0 after frame 64
+            // has been shown.
+            if (nCurrentIndex >= 64) 
             {
                 nCurrentIndex = 0;
             }
