@@ -9,11 +9,23 @@ namespace CalreVia {
     {
         static void Main(string[] args)
         {
-            PowerShell.Create().AddScript("get-AppxPackage LGElectronics.LGControlCenter | Remove-AppxPackage").Invoke();
+            Report(PowerShell.Create().AddScript("get-AppxPackage LGElectronics.LGControlCenter | Remove-AppxPackage"));
 
             // Provisioned removal needs -Online and elevation; Invoke does not throw on cmdlet
-            // errors, so failures pass silently.
-            PowerShell.Create().AddScript("Get-AppxProvisionedPackage -Online | where DisplayName -Match LGElectronics.LGControlCenter | Remove-AppxProvisionedPackage -Online").Invoke();
+            // errors, so they are read from the error stream and reported.
+            Report(PowerShell.Create().AddScript("Get-AppxProvisionedPackage -Online | where DisplayName -Match LGElectronics.LGControlCenter | Remove-AppxProvisionedPackage -Online"));
+        }
+
+        private static void Report(PowerShell ps)
+        {
+            using (ps)
+            {
+                ps.Invoke();
+                foreach (ErrorRecord error in ps.Streams.Error)
+                {
+                    System.Console.Error.WriteLine(error);
+                }
+            }
         }
     }
 }
