@@ -212,21 +212,21 @@ namespace LG_Control_Center.SecondScreenModule
             // the handler can read the new CurrentSelection.
             if(Selected != null)
             {
-                CurrentSelection = 0;
+                Set_Mode(0);
                 Selected(this, e);
             }
         }
 
         /// <summary>
         /// Reverts Select1 to normal when the pointer leaves it, unless it is the committed tile.
-        /// This undoes a press that was dragged off before release. The other tiles' images are
-        /// left untouched.
+        /// This undoes a press that was dragged off before release. The committed tile is shown
+        /// pressed again.
         /// </summary>
         private void Select1_MouseLeave(object sender, MouseEventArgs e)
         {
             if (CurrentSelection != 0)
             {
-                SelectBackImage1.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resources/tile_display_normal.png"));
+                Set_Mode(CurrentSelection);
             }
         }
 
@@ -253,7 +253,7 @@ namespace LG_Control_Center.SecondScreenModule
             }
             if(Selected != null)
             {
-                CurrentSelection = 1;
+                Set_Mode(1);
                 Selected(this, e);
             }
         }
@@ -266,7 +266,7 @@ namespace LG_Control_Center.SecondScreenModule
         {
             if (1 != CurrentSelection)
             {
-                SelectBackImage2.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resources/tile_display_normal.png"));
+                Set_Mode(CurrentSelection);
             }
         }
 
@@ -293,7 +293,7 @@ namespace LG_Control_Center.SecondScreenModule
             }
             if(Selected != null)
             {
-                CurrentSelection = 2;
+                Set_Mode(2);
                 Selected(this, e);
             }
         }
@@ -305,7 +305,7 @@ namespace LG_Control_Center.SecondScreenModule
         {
             if (2 != CurrentSelection)
             {
-                SelectBackImage3.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resources/tile_display_normal.png"));
+                Set_Mode(CurrentSelection);
             }
         }
 
@@ -332,7 +332,7 @@ namespace LG_Control_Center.SecondScreenModule
             }
             if (Selected != null)
             {
-                CurrentSelection = 3;
+                Set_Mode(3);
                 Selected(this, e);
             }
         }
@@ -344,7 +344,7 @@ namespace LG_Control_Center.SecondScreenModule
         {
             if (3 != CurrentSelection)
             {
-                SelectBackImage4.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resources/tile_display_normal.png"));
+                Set_Mode(CurrentSelection);
             }
         }
     }
