@@ -47,6 +47,7 @@ namespace LG_Control_Center
             if (e != null)
             {
                 Object r = e.GetValue("ALSMsgBoxCheck", -1);
+                e.Close();
                 if (1 == (int)r)
                 {
                     return true;
@@ -68,6 +69,7 @@ namespace LG_Control_Center
             if (e != null)
             {
                 e.SetValue("ALSMsgBoxCheck", 1, RegistryValueKind.DWord);
+                e.Close();
             }
         }
 
@@ -77,6 +79,7 @@ namespace LG_Control_Center
             if (e != null)
             {
                 e.SetValue("ALSMsgBoxCheck", 0, RegistryValueKind.DWord);
+                e.Close();
             }
         }
 
@@ -140,6 +143,7 @@ namespace LG_Control_Center
             if (rkeyLGInput != null)
             {
                 rkeyLGInput.SetValue("ALSMsgBoxCheck", 1, RegistryValueKind.DWord);
+                rkeyLGInput.Close();
             }
         }
 
@@ -149,6 +153,7 @@ namespace LG_Control_Center
             if (rkeyLGInput != null)
             {
                 rkeyLGInput.SetValue("ALSMsgBoxCheck", 0, RegistryValueKind.DWord);
+                rkeyLGInput.Close();
             }
         }
     }
