@@ -49,6 +49,11 @@ namespace Tests
             Assert.Equal(362, MainPage(0, T1x1, 4, T1x1).GetMaxMainGridHeight());
             Assert.Equal(728, MainPage(0, TBig, 1, T1x2, 3, T2x1, 4, T1x2).GetMaxMainGridHeight());
 
+            var full = MainPage(0, TBig, 1, TBig, 2, TBig, 3, TBig);
+            Assert.Equal(new[] { 4, 0 }, new[] { full.aMainGUIDataArray[2, 0], full.aMainGUIDataArray[2, 1] });
+            Assert.Equal(-1, full.aMainGUIDataArray[3, 0]);
+            Assert.Equal(1094, full.GetMaxMainGridHeight());
+
             var gen = MainPage(2, 0);
             Assert.Equal(-1, gen.aMainGUIDataArray[2, 0]);
             Assert.Equal(-1, gen.aMainGUIMatrix[0, 0]);
@@ -62,7 +67,8 @@ namespace Tests
             Assert.Equal(new[] { 246, 183, 11, 545 - 362 }, Margin(gen, T2x1, 1, 1, 545));
             Assert.Equal(new[] { 0, 366, 503, 728 - 728 }, Margin(gen, T1x2, 2, 0, 728));
             Assert.Equal(new[] { 492, 549, -235, 911 - 911 }, Margin(gen, TBig, 3, 2, 911));
-            Assert.Equal(new[] { -1, -1, -1, -1 }, Margin(gen, T1x1, 4, 3, 911));
+            Assert.Equal(new[] { 246, 915, 257, 1094 - 1094 }, Margin(gen, T1x1, 5, 1, 1094));
+            Assert.Equal(new[] { -1, -1, -1, -1 }, Margin(gen, T1x1, 6, 3, 1094));
             Assert.Equal(new[] { -1, -1, -1, -1 }, Margin(gen, 0, 0, 0, 362));
         }
 

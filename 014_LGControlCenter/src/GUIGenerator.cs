@@ -116,7 +116,7 @@ namespace LG_Control_Center
 							}
 							// Advances through the cells row by row to the first free one. After
 							// column 2 the cursor wraps to column 0 of the next row.
-							while (-1 != aMainGUIMatrix[nTmpRow, nTmpCol])
+							while (nTmpRow < 6 && -1 != aMainGUIMatrix[nTmpRow, nTmpCol])
 							{
 								if (2 == nTmpCol)
 								{
@@ -127,6 +127,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol += 1;
 								}
+							}
+							if (6 <= nTmpRow)
+							{
+								break;
 							}
 							aMainGUIMatrix[nTmpRow, nTmpCol] = aMainCategoryIndex[i];
 							aMainGUIDataArray[aMainCategoryIndex[i], 0] = nTmpRow;
@@ -139,7 +143,7 @@ namespace LG_Control_Center
 								break;
 							}
 							// A 2x1 tile covers the cursor cell and the cell to its right.
-							while (-1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow, nTmpCol + 1] )
+							while (nTmpRow < 6 && (2 == nTmpCol || -1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow, nTmpCol + 1]))
 							{
 								if (2 == nTmpCol)
 								{
@@ -150,6 +154,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol += 1;
 								}
+							}
+							if (6 <= nTmpRow)
+							{
+								break;
 							}
 							aMainGUIMatrix[nTmpRow, nTmpCol] = aMainCategoryIndex[i];
 							aMainGUIMatrix[nTmpRow, nTmpCol + 1] = aMainCategoryIndex[i];
@@ -163,7 +171,7 @@ namespace LG_Control_Center
 								break;
 							}
 							// A 1x2 tile covers the cursor cell and the cell below it.
-							while (-1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow + 1, nTmpCol])
+							while (nTmpRow < 5 && (-1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow + 1, nTmpCol]))
 							{
 								if (2 == nTmpCol)
 								{
@@ -174,6 +182,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol += 1;
 								}
+							}
+							if (5 <= nTmpRow)
+							{
+								break;
 							}
 							aMainGUIMatrix[nTmpRow, nTmpCol] = aMainCategoryIndex[i];
 							aMainGUIMatrix[nTmpRow + 1, nTmpCol] = aMainCategoryIndex[i];
@@ -188,7 +200,7 @@ namespace LG_Control_Center
 							}
 							// A BIG tile covers a 2x2 block with the cursor at its top-left
 							// corner.
-							while (-1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow+1, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow, nTmpCol+1] || -1 != aMainGUIMatrix[nTmpRow + 1, nTmpCol + 1])
+							while (nTmpRow < 5 && (2 == nTmpCol || -1 != aMainGUIMatrix[nTmpRow, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow+1, nTmpCol] || -1 != aMainGUIMatrix[nTmpRow, nTmpCol+1] || -1 != aMainGUIMatrix[nTmpRow + 1, nTmpCol + 1]))
 							{
 								if (2 == nTmpCol)
 								{
@@ -199,6 +211,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol+=1;
 								}
+							}
+							if (5 <= nTmpRow)
+							{
+								break;
 							}
 							aMainGUIMatrix[nTmpRow, nTmpCol] = aMainCategoryIndex[i];
 							aMainGUIMatrix[nTmpRow+1, nTmpCol] = aMainCategoryIndex[i];
@@ -236,7 +252,7 @@ namespace LG_Control_Center
 							{
 								break;
 							}
-							while (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol])
+							while (nTmpRow < 6 && -1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol])
 							{
 								if (2 == nTmpCol)
 								{
@@ -248,6 +264,10 @@ namespace LG_Control_Center
 									nTmpCol += 1;
 								}
 							}
+							if (6 <= nTmpRow)
+							{
+								break;
+							}
 							aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] = aModuleIndex[nCategoryID, i];
 							aModuleGUIDataArray[nCategoryID, aModuleIndex[nCategoryID, i], 0] = nTmpRow;
 							aModuleGUIDataArray[nCategoryID, aModuleIndex[nCategoryID, i], 1] = nTmpCol;
@@ -258,7 +278,7 @@ namespace LG_Control_Center
 							{
 								break;
 							}
-							while (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol + 1])
+							while (nTmpRow < 6 && (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol + 1]))
 							{
 								// Unlike the main page, a blocked 2x1 module tile at column 1
 								// moves to the next row instead of trying column 2.
@@ -272,6 +292,10 @@ namespace LG_Control_Center
 									nTmpCol += 1;
 								}
 							}
+							if (6 <= nTmpRow)
+							{
+								break;
+							}
 							aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] = aModuleIndex[nCategoryID, i];
 							aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol+1] = aModuleIndex[nCategoryID, i];
 							aModuleGUIDataArray[nCategoryID, aModuleIndex[nCategoryID, i], 0] = nTmpRow;
@@ -283,7 +307,7 @@ namespace LG_Control_Center
 							{
 								break;
 							}
-							while (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow+1, nTmpCol])
+							while (nTmpRow < 5 && (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow+1, nTmpCol]))
 							{
 								if (2 == nTmpCol) // only 3 colum
 								{
@@ -294,6 +318,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol += 1;
 								}
+							}
+							if (5 <= nTmpRow)
+							{
+								break;
 							}
 							aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] = aModuleIndex[nCategoryID, i];
 							aModuleGUIMatrix[nCategoryID, nTmpRow+1, nTmpCol] = aModuleIndex[nCategoryID, i];
@@ -306,7 +334,7 @@ namespace LG_Control_Center
 							{
 								break;
 							}
-							while (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow + 1, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol + 1] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow + 1, nTmpCol + 1])
+							while (nTmpRow < 5 && (-1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow + 1, nTmpCol] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol + 1] || -1 != aModuleGUIMatrix[nCategoryID, nTmpRow + 1, nTmpCol + 1]))
 							{
 								// A blocked BIG module tile wraps after column 1, so its search
 								// only tries columns 0 and 1.
@@ -319,6 +347,10 @@ namespace LG_Control_Center
 								{
 									nTmpCol += 1;
 								}
+							}
+							if (5 <= nTmpRow)
+							{
+								break;
 							}
 							aModuleGUIMatrix[nCategoryID, nTmpRow, nTmpCol] = aModuleIndex[nCategoryID, i];
 							aModuleGUIMatrix[nCategoryID, nTmpRow + 1, nTmpCol] = aModuleIndex[nCategoryID, i];
@@ -344,7 +376,7 @@ namespace LG_Control_Center
 			Int32 nResult = 362;
 			for (Int32 i = 2; i <= 6; i++)
 			{
-				if (-1 == aMainGUIMatrix[i,0] && -1 == aMainGUIMatrix[i,1] && -1 == aMainGUIMatrix[i,2] )
+				if (6 == i || (-1 == aMainGUIMatrix[i,0] && -1 == aMainGUIMatrix[i,1] && -1 == aMainGUIMatrix[i,2]) )
 				{
 					nResult += (i - 2) * 183; //2 => 362 , 3 => 545 , 4 => 728 , 5 => 911 , 6 => 1094
 					break;
@@ -363,7 +395,7 @@ namespace LG_Control_Center
 			Int32 nResult = 362;
 			for (Int32 i = 2; i <= 6; i++)
 			{
-				if (-1 == aModuleGUIMatrix[nCategoryID, i, 0] && -1 == aModuleGUIMatrix[nCategoryID, i, 1] && -1 == aModuleGUIMatrix[nCategoryID, i, 2])
+				if (6 == i || (-1 == aModuleGUIMatrix[nCategoryID, i, 0] && -1 == aModuleGUIMatrix[nCategoryID, i, 1] && -1 == aModuleGUIMatrix[nCategoryID, i, 2]))
 				{
 					nResult += (i - 2) * 183; //2 => 362 , 3 => 545 , 4 => 728 , 5 => 911 , 6 => 1094
 					break;
@@ -553,6 +585,10 @@ namespace LG_Control_Center
 							return 366;
 						case 3:
 							return 549;
+						case 4:
+							return 732;
+						case 5:
+							return 915;
 						default:
 							return -1;
 					}
@@ -567,6 +603,10 @@ namespace LG_Control_Center
 							return 366;
 						case 3:
 							return 549;
+						case 4:
+							return 732;
+						case 5:
+							return 915;
 						default:
 							return -1;
 					}
@@ -581,6 +621,8 @@ namespace LG_Control_Center
 							return 366;
 						case 3:
 							return 549;
+						case 4:
+							return 732;
 						default:
 							return -1;
 					}
@@ -595,6 +637,8 @@ namespace LG_Control_Center
 							return 366;
 						case 3:
 							return 549;
+						case 4:
+							return 732;
 						default:
 							return -1;
 					}
@@ -623,6 +667,10 @@ namespace LG_Control_Center
 							return nGridHeight - 545;
 						case 3:
 							return nGridHeight - 728;
+						case 4:
+							return nGridHeight - 911;
+						case 5:
+							return nGridHeight - 1094;
 						default:
 							return -1;
 					}
@@ -637,6 +685,10 @@ namespace LG_Control_Center
 							return nGridHeight - 545;
 						case 3:
 							return nGridHeight - 728;
+						case 4:
+							return nGridHeight - 911;
+						case 5:
+							return nGridHeight - 1094;
 						default:
 							return -1;
 					}
@@ -651,6 +703,8 @@ namespace LG_Control_Center
 							return nGridHeight - 728;
 						case 3:
 							return nGridHeight - 911;
+						case 4:
+							return nGridHeight - 1094;
 						default:
 							return -1;
 					}
@@ -665,6 +719,8 @@ namespace LG_Control_Center
 							return nGridHeight - 728;
 						case 3:
 							return nGridHeight - 911;
+						case 4:
+							return nGridHeight - 1094;
 						default:
 							return -1;
 					}
