@@ -44,7 +44,7 @@ namespace LG_Control_Center
             // Reads the shared .DEFAULT user hive, not the current user's, so the version comes
             // from the machine-wide install. If the key is missing, neither branch runs and
             // VersionText keeps its XAML default.
-            Microsoft.Win32.RegistryKey subKeyRegeditVersion = Microsoft.Win32.Registry.Users.OpenSubKey(@".DEFAULT\Software\GALRALIO\SELSALIO Control Center\Parameters", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree);
+            using (Microsoft.Win32.RegistryKey subKeyRegeditVersion = Microsoft.Win32.Registry.Users.OpenSubKey(@".DEFAULT\Software\GALRALIO\SELSALIO Control Center\Parameters", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
             if (subKeyRegeditVersion != null)
             {
                 String s = (String)subKeyRegeditVersion.GetValue("Version");
