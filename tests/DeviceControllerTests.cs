@@ -93,9 +93,10 @@ namespace Tests
         public void USBTypeCMode_SetsModeBitsAndKeepsTheBatteryLevel()
         {
             Firmware(0x40A, 0x50);
-            DeviceCtrl.Set_USBTypeCMode(2);
+            Assert.Equal(2, DeviceCtrl.Set_USBTypeCMode(2));
             Assert.Equal(2, DeviceCtrl.Get_USBTypeCMode());
             Assert.Equal(0x250, Firmware(0x40A));
+            Assert.Equal(0x50, DeviceCtrl.Get_USBTypeCBatteryLevel());
             DeviceCtrl.Set_USBTypeCMode(0);
             Assert.Equal(0, DeviceCtrl.Get_USBTypeCMode());
             Assert.Equal(0x50, Firmware(0x40A));
@@ -179,6 +180,8 @@ namespace Tests
             Assert.Equal(-1, DeviceCtrl.Set_TouchPadMode(1));
             Assert.Equal(-1, DeviceCtrl.Get_USBTypeCMode());
             Assert.Equal(-1, DeviceCtrl.Get_USBChargeMode(true));
+            Assert.Equal(-1, DeviceCtrl.Get_USBChargeMode(false));
+            Assert.Equal(-1, Firmware(0x10B));
             Assert.Equal(-1, DeviceCtrl.Get_SmartOn());
 
             Firmware(0x0F, 0x1000);

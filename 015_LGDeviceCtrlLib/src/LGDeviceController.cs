@@ -724,7 +724,7 @@ namespace LGDeviceCtrlLib
                 try
                 {
                 Battery batteryInfo = WMIHelper.GetBatteryInformation(Environment.MachineName, "", "");
-                Trace.WriteLine("batteryInfobatterystatus : " + batteryInfo.BatteryStatus.ToString());
+                Trace.WriteLine("batteryInfobatterystatus : " + (batteryInfo != null ? batteryInfo.BatteryStatus.ToString() : "null"));
 
                     if (batteryInfo == null)
                     {
@@ -1120,6 +1120,7 @@ namespace LGDeviceCtrlLib
                 if (adapter["NetConnectionID"] != null && (adapter["NetConnectionID"].Equals(nicName)))
                 {  
                     adapter.InvokeMethod("Disable", null);
+                    nResult = 0;
                 }
             }
             Trace.WriteLine(" nResult : " + nResult.ToString());
@@ -1574,6 +1575,7 @@ namespace LGDeviceCtrlLib
                 {
 
                     File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELSALIO Software\SELSALIO Control Center\USBChargeMode.dat", nResult.ToString());
+                    cacheResult = nResult;
                 }
                 else
                 {
@@ -1867,6 +1869,7 @@ namespace LGDeviceCtrlLib
                 {
                     
                     File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELSALIO Software\SELSALIO Control Center\BatteryLifeMode.dat", nResult.ToString());
+                    cacheResult = nResult;
                 }
                 else
                 {
@@ -2509,7 +2512,7 @@ namespace LGDeviceCtrlLib
                             PostMessage(hwnd, WM_READERMODE_OFF, 0, 0);
                             nResult = 0;
                         }
-                        ACPIController.SetMethod(0xEF, 0x1);
+                        nResult = ACPIController.SetMethod(0xEF, 0x1) ? 0 : RESULT_FAIL;
                         return nResult;
                     case 1:
                         if (hwnd > 0)
@@ -2517,7 +2520,7 @@ namespace LGDeviceCtrlLib
                             PostMessage(hwnd, WM_READERMODE_OFF, 0, 0);
                             nResult = 1;
                         }
-                        ACPIController.SetMethod(0xEF, 0x0);
+                        nResult = ACPIController.SetMethod(0xEF, 0x0) ? 1 : RESULT_FAIL;
                         return nResult;
                     case 2:
                         if (hwnd > 0)
@@ -2525,7 +2528,7 @@ namespace LGDeviceCtrlLib
                             PostMessage(hwnd, WM_READERMODE_ON, 0, 0);
                             nResult = 2;
                         }
-                        ACPIController.SetMethod(0xEF, 0x2);
+                        nResult = ACPIController.SetMethod(0xEF, 0x2) ? 2 : RESULT_FAIL;
                         return nResult;
                     default:
                         break;
@@ -2721,10 +2724,7 @@ namespace LGDeviceCtrlLib
                 {
                     return RESULT_FAIL;
                 }
-                if (ACPIController.SetMethod2(0x400, (int)nData, 1) == false)
-                {
-                    return RESULT_FAIL;
-                }
+                nResult = nSetValue;
             }
             catch (Exception ex)
             {
@@ -2788,6 +2788,7 @@ namespace LGDeviceCtrlLib
                 {
                     return RESULT_FAIL;
                 }
+                nResult = nSetValue;
             }
             catch (Exception ex)
             {
@@ -2863,6 +2864,7 @@ namespace LGDeviceCtrlLib
                 {
                     return RESULT_FAIL;
                 }
+                nResult = nSetValue;
             }
             catch (Exception ex)
             {
@@ -2879,18 +2881,11 @@ namespace LGDeviceCtrlLib
             int nResult = RESULT_FAIL;
             try
             {
-                if (GetModelName().Contains("15G870") || GetModelName().Contains("15GD870"))
-                {
-                    nResult = ACPIController.GetMethod(0xed);
-                }
-                else
-                {
-                    nResult = ACPIController.GetMethod(0x400);
-                }
+                nResult = ACPIController.GetMethod(0x40A);
                 Trace.WriteLine(" Get_BacklitKeyboardLevel()   data : " + nResult.ToString("x"));
                 if (nResult != RESULT_FAIL)
                 {
-                    int nNVM = nResult & 0x0F;
+                    int nNVM = nResult & 0xFF;
                     nResult = nNVM;
                 }
             }
@@ -2924,6 +2919,7 @@ namespace LGDeviceCtrlLib
                 {
                     return RESULT_FAIL;
                 }
+                nResult = nSetValue;
             }
             catch (Exception ex)
             {
