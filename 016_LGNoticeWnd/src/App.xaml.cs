@@ -26,6 +26,7 @@ namespace LGNoticeWnd
             catch (Exception ex)
             {
                 Current.Shutdown();
+                return;
             }
 
             // A zero timeout makes this a non-blocking probe: a second instance fails here and
