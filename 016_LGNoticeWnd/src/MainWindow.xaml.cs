@@ -149,7 +149,8 @@ namespace LGNoticeWnd
 
                 foreach (ManagementObject Win32Reg_UserAccount in cls.GetInstances())
                 {
-                    if (Win32Reg_UserAccount["Status"].ToString().Contains("OK"))
+                    if (Win32Reg_UserAccount["Status"].ToString().Contains("OK")
+                        && Microsoft.Win32.Registry.Users.GetSubKeyNames().Contains(Win32Reg_UserAccount["SID"].ToString()))
                         user_sid = Win32Reg_UserAccount["SID"].ToString();
                     Trace.WriteLine("FullName : " + Win32Reg_UserAccount["FullName"].ToString());
                     Trace.WriteLine("SID : " + Win32Reg_UserAccount["SID"].ToString());
@@ -159,7 +160,11 @@ namespace LGNoticeWnd
                 {
                     Trace.WriteLine(user_sid + @"\Control Panel\International");
                     {
-                        string localCode = (string)Microsoft.Win32.Registry.Users.OpenSubKey(user_sid + @"\Control Panel\International").GetValue("LocaleName", "");
+                        string localCode;
+                        using (Microsoft.Win32.RegistryKey intlKey = Microsoft.Win32.Registry.Users.OpenSubKey(user_sid + @"\Control Panel\International"))
+                        {
+                            localCode = intlKey == null ? "" : (string)intlKey.GetValue("LocaleName", "");
+                        }
                         Trace.WriteLine("localCode : " + localCode);
                         Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(localCode);
                         Title.Text = m_ResourceManager.GetString("POPUP_TITLE");
