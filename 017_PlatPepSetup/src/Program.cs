@@ -119,9 +119,9 @@ namespace PlatPepSetup
                         new System.Management.ManagementObjectSearcher("Select * from Win32_PnPSignedDriver");
                         foreach (System.Management.ManagementObject deviceProperties in searcherVer.Get())
                         {
-                            // The last matching entry wins. A null DeviceName throws, and the
-                            // catch then returns whatever version was already found.
-                            if(((string)deviceProperties["DeviceName"]).Contains("Platform Pep"))
+                            // The last matching entry wins. An entry with a null DeviceName is
+                            // skipped.
+                            if(((string)deviceProperties["DeviceName"] ?? "").Contains("Platform Pep"))
                             {
                                 ver = (string)deviceProperties["DriverVersion"];
                             }
