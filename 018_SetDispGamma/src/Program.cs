@@ -40,6 +40,9 @@ namespace SetDispGamma
         [DllImport("gdi32.dll")]
         private static extern IntPtr CreateDC(string lpszDriver, string lpszDevice, string lpszOutput, IntPtr lpInitData);
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteDC(IntPtr hdc);
+
         [DllImport("kernel32", CharSet = CharSet.Unicode)]
         private static extern long WritePrivateProfileString(string Section, string Key, string Value, string FilePath);
 
@@ -63,7 +66,11 @@ namespace SetDispGamma
                 if (screen.Primary && screen.DeviceName.Contains("DISPLAY1"))
                 {
                      // If several screens matched, the last one's device context would win;
-                     // earlier ones are not released.
+                     // earlier ones are released first.
+                     if (hDC != IntPtr.Zero)
+                     {
+                         DeleteDC(hDC);
+                     }
                      hDC = CreateDC(null, screen.DeviceName, null, IntPtr.Zero);
                 }
             }
@@ -111,6 +118,9 @@ namespace SetDispGamma
                 SetRed(red);
                 SetGreen(green);
                 SetBlue(blue);
+
+                DeleteDC(hDC);
+                hDC = IntPtr.Zero;
             }
         }
 
