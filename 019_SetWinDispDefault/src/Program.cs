@@ -11,6 +11,8 @@ namespace SetWinDispDefault
         public static extern int GetDeviceGammaRamp(IntPtr hDC, ref RAMP lpRamp);
         [DllImport("gdi32.dll")]
         public static extern int SetDeviceGammaRamp(IntPtr hDC, ref RAMP lpRamp);
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteDC(IntPtr hdc);
         static void Main(string[] args)
         {
             IntPtr hDC = IntPtr.Zero;
@@ -40,6 +42,7 @@ namespace SetWinDispDefault
                     SetRed(hDC, 128);
                     SetGreen(hDC, 128);
                     SetBlue(hDC, 128);
+                    DeleteDC(hDC);
 
                 }
                 System.Diagnostics.Trace.WriteLine("DISPLAY Name : " + src.DeviceName.ToString());
