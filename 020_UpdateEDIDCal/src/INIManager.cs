@@ -70,10 +70,15 @@ namespace UpdateEDIDCal
             Path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SELSALIO Software\\SELSALIO Control Center\\CalValue.ini";
             try
             {
-                WritePrivateProfileString("CALVALUE", "REDBRIGHTNESS", RGBValues[0].ToString(), Path);
-                WritePrivateProfileString("CALVALUE", "GREENBRIGHTNESS", RGBValues[1].ToString(), Path);
-                WritePrivateProfileString("CALVALUE", "BLUEBRIGHTNESS", RGBValues[2].ToString(), Path);
-                WritePrivateProfileString("CALVALUE", "ENABLE", "1", Path);
+                bool ok = (int)WritePrivateProfileString("CALVALUE", "REDBRIGHTNESS", RGBValues[0].ToString(), Path) != 0;
+                ok &= (int)WritePrivateProfileString("CALVALUE", "GREENBRIGHTNESS", RGBValues[1].ToString(), Path) != 0;
+                ok &= (int)WritePrivateProfileString("CALVALUE", "BLUEBRIGHTNESS", RGBValues[2].ToString(), Path) != 0;
+                ok &= (int)WritePrivateProfileString("CALVALUE", "ENABLE", "1", Path) != 0;
+                if (!ok)
+                {
+                    Trace.WriteLine("SetRGBValuesToINI write failed");
+                    return false;
+                }
             }
             catch (Exception e)
             {
@@ -150,7 +155,7 @@ namespace UpdateEDIDCal
             {
                 Trace.WriteLine("GetOffRGBValuesFromINI ex : " + e.ToString());
 
-                return aRGB;
+                return new int[3];
             }
 
             return aRGB;
@@ -228,11 +233,13 @@ namespace UpdateEDIDCal
             {
                 if (enable)
                 {
-                    WritePrivateProfileString("CALVALUE", "ENABLE", "1", Path);
+                    if ((int)WritePrivateProfileString("CALVALUE", "ENABLE", "1", Path) == 0)
+                        return false;
                 }
                 else
                 {
-                    WritePrivateProfileString("CALVALUE", "ENABLE", "0", Path);
+                    if ((int)WritePrivateProfileString("CALVALUE", "ENABLE", "0", Path) == 0)
+                        return false;
                 }
             }
             catch (Exception)
