@@ -143,9 +143,9 @@ namespace UpdateEDIDCal
                 return aRGB;
             }
 
-            // Points with x in [0.308, 0.318) and y in [0.224, 0.334) count as already on target
+            // Points with x in [0.308, 0.318) and y in [0.324, 0.334) count as already on target
             // and also get all-zero offsets.
-            if (fX >= 0.308 && fX < 0.318 && fY >= 0.2240 && fY < 0.3340)
+            if (fX >= 0.308 && fX < 0.318 && fY >= 0.3240 && fY < 0.3340)
             {
                 aRGB[0] = aRGB[1] = aRGB[2] = 0;
                 return aRGB;
@@ -292,14 +292,16 @@ namespace UpdateEDIDCal
         {
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_DesktopMonitor");
-
-                foreach (ManagementBaseObject entity in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_DesktopMonitor"))
+                using (ManagementObjectCollection results = searcher.Get())
                 {
-                    return (string)entity["PNPDeviceID"];
-                }
+                    foreach (ManagementBaseObject entity in results)
+                    {
+                        return (string)entity["PNPDeviceID"];
+                    }
 
-                return null;
+                    return null;
+                }
             }
             catch (ManagementException)
             {
@@ -399,6 +401,13 @@ namespace UpdateEDIDCal
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (rkMain != null)
+                {
+                    rkMain.Close();
+                }
             }
 
             return false;
