@@ -82,6 +82,7 @@ namespace WinControl
         const int ChangeTimeOut = 10;
 
         private int nTickCnt = 0;
+        private readonly object m_FadeLock = new object();
 
 
         /// <summary>
@@ -385,28 +386,41 @@ namespace WinControl
         /// </summary>
         public void SetCurrentSettings(int IGFX_setting0, uint value0, int IGFX_setting1, uint value1, int IGFX_setting2, uint value2)
         {
-            m_pCUIExternal8 = new IGFXEXTLib.CUIExternalClass();
+            lock (m_FadeLock)
+            {
+                m_pCUIExternal8 = new IGFXEXTLib.CUIExternalClass();
 
-            TargetValue0 = value0;
-            TargetValue1 = value1;
-            TargetValue2 = value2;
+                TargetValue0 = value0;
+                TargetValue1 = value1;
+                TargetValue2 = value2;
 
-            GetCurrentSettings();
+                GetCurrentSettings();
 
-            // The unsigned difference wraps, and the int cast turns it back into a signed step.
-            // For example, 50 minus 80 wraps to 4294967266, which casts to -30, and dividing by 10
-            // gives a step of -3.
-            TicGapR = (uint)((int)(PreValueR - TargetValue0) / ChangeTimeOut);
-            TicGapG = (uint)((int)(PreValueG - TargetValue1) / ChangeTimeOut);
-            TicGapB = (uint)((int)(PreValueB - TargetValue2) / ChangeTimeOut);
+                // The unsigned difference wraps, and the int cast turns it back into a signed step.
+                // For example, 50 minus 80 wraps to 4294967266, which casts to -30, and dividing by 10
+                // gives a step of -3.
+                TicGapR = (uint)((int)(TargetValue0 - PreValueR) / ChangeTimeOut);
+                TicGapG = (uint)((int)(TargetValue1 - PreValueG) / ChangeTimeOut);
+                TicGapB = (uint)((int)(TargetValue2 - PreValueB) / ChangeTimeOut);
 
-            Trace.WriteLine("TicGapR : " + TicGapR);
-            Trace.WriteLine("TicGapG : " + TicGapG);
-            Trace.WriteLine("TicGapB : " + TicGapB);
+                nTargetValue0 = (int)TargetValue0;
+                nTargetValue1 = (int)TargetValue1;
+                nTargetValue2 = (int)TargetValue2;
+                nPreValueR = (int)PreValueR;
+                nPreValueG = (int)PreValueG;
+                nPreValueB = (int)PreValueB;
+                nTicGapR = (int)TicGapR;
+                nTicGapG = (int)TicGapG;
+                nTicGapB = (int)TicGapB;
 
-            // Resetting the count restarts the fade if one is already running.
-            nTickCnt = 0;
-            m_Settingtimer.Start();
+                Trace.WriteLine("TicGapR : " + TicGapR);
+                Trace.WriteLine("TicGapG : " + TicGapG);
+                Trace.WriteLine("TicGapB : " + TicGapB);
+
+                // Resetting the count restarts the fade if one is already running.
+                nTickCnt = 0;
+                m_Settingtimer.Start();
+            }
         }
 
         /// <summary>
@@ -415,26 +429,32 @@ namespace WinControl
         /// </summary>
         public void SetCurrentSettings(int IGFX_setting0, int value0, int IGFX_setting1, int value1, int IGFX_setting2, int value2)
         {
-            m_pCUIExternal8 = new IGFXEXTLib.CUIExternalClass();
+            lock (m_FadeLock)
+            {
+                m_pCUIExternal8 = new IGFXEXTLib.CUIExternalClass();
 
-            nTargetValue0 = value0;
-            nTargetValue1 = value1;
-            nTargetValue2 = value2;
+                nTargetValue0 = value0;
+                nTargetValue1 = value1;
+                nTargetValue2 = value2;
 
-            GetCurrentSettings();
+                GetCurrentSettings();
+                nPreValueR = (int)PreValueR;
+                nPreValueG = (int)PreValueG;
+                nPreValueB = (int)PreValueB;
 
-            // Integer division truncates, so nine steps can fall short of the full difference. The
-            // last tick covers the gap by writing the exact target.
-            nTicGapR = (nPreValueR - nTargetValue0) / ChangeTimeOut;
-            nTicGapG = (nPreValueG - nTargetValue1) / ChangeTimeOut;
-            nTicGapB = (nPreValueB - nTargetValue2) / ChangeTimeOut;
+                // Integer division truncates, so nine steps can fall short of the full difference. The
+                // last tick covers the gap by writing the exact target.
+                nTicGapR = (nTargetValue0 - nPreValueR) / ChangeTimeOut;
+                nTicGapG = (nTargetValue1 - nPreValueG) / ChangeTimeOut;
+                nTicGapB = (nTargetValue2 - nPreValueB) / ChangeTimeOut;
 
-            Trace.WriteLine("TicGapR : " + nTicGapR);
-            Trace.WriteLine("TicGapG : " + nTicGapG);
-            Trace.WriteLine("TicGapB : " + nTicGapB);
+                Trace.WriteLine("TicGapR : " + nTicGapR);
+                Trace.WriteLine("TicGapG : " + nTicGapG);
+                Trace.WriteLine("TicGapB : " + nTicGapB);
 
-            nTickCnt = 0;
-            m_Settingtimer.Start();
+                nTickCnt = 0;
+                m_Settingtimer.Start();
+            }
         }
 
         /// <summary>
@@ -480,6 +500,8 @@ namespace WinControl
         /// </summary>
         private void M_Settingtimer_Elapsed(Object sender, ElapsedEventArgs e)
         {
+            lock (m_FadeLock)
+            {
             nTickCnt++;
 
 
@@ -503,9 +525,9 @@ namespace WinControl
                     byte[] arrSetValueR = BitConverter.GetBytes(nPreValueR + (nTicGapR * nTickCnt));
                     byte[] arrSetValueG = BitConverter.GetBytes(nPreValueG + (nTicGapG * nTickCnt));
                     byte[] arrSetValueB = BitConverter.GetBytes(nPreValueB + (nTicGapB * nTickCnt));
-                    Trace.WriteLine("arraySetvalueR : " + Convert.ToInt32(arrSetValueR));
-                    Trace.WriteLine("arraySetvalueG : " + Convert.ToInt32(arrSetValueG));
-                    Trace.WriteLine("arraySetvalueB : " + Convert.ToInt32(arrSetValueB));
+                    Trace.WriteLine("arraySetvalueR : " + BitConverter.ToInt32(arrSetValueR, 0));
+                    Trace.WriteLine("arraySetvalueG : " + BitConverter.ToInt32(arrSetValueG, 0));
+                    Trace.WriteLine("arraySetvalueB : " + BitConverter.ToInt32(arrSetValueB, 0));
 
                     arrPropJade[(int)IGFX_Setting.IGFX_REDBRIGHTNESS * 4] = arrSetValueR[0];
                     arrPropJade[(int)IGFX_Setting.IGFX_REDBRIGHTNESS * 4 + 1] = arrSetValueR[1];
@@ -565,6 +587,7 @@ namespace WinControl
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+            }
             }
         }
     }
