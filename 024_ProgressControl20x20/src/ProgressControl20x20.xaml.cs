@@ -84,9 +84,9 @@ namespace ProgressControl20x20
 			// the stored index.
 			ProgressImage.Source = aImages[nCurrentIndex];
 
-			// The index runs 0 through 19 and then wraps to 0, so it stays inside the 22-slot
-			// array. For example, at 19 the test passes and the next tick shows frame 0.
-			if (nCurrentIndex > 0x12)
+			// The index runs 0 through 21 and then wraps to 0, so it stays inside the 22-slot
+			// array. For example, at 21 the test passes and the next tick shows frame 0.
+			if (nCurrentIndex >= aImages.Length - 1)
 			{
 				nCurrentIndex = 0;
 			}
