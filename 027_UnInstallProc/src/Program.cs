@@ -29,6 +29,9 @@ namespace UnInstallProc
         [DllImport("gdi32.dll")]
         private static extern IntPtr CreateDC(string lpszDriver, string lpszDevice, string lpszOutput, IntPtr lpInitData);
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteDC(IntPtr hdc);
+
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct RAMP
         {
@@ -349,6 +352,11 @@ namespace UnInstallProc
             catch (Exception e)
             {
                 Trace.WriteLine("SetDisplayTemp_Default ex : " + e.ToString());
+            }
+            finally
+            {
+                if (hDCArr != IntPtr.Zero)
+                    DeleteDC(hDCArr);
             }
         }
 
