@@ -59,21 +59,21 @@ namespace UnPinLGControlCenter
             // Placeholder that matches no verb, so an unlisted culture unpins nothing.
             string unpinTitle = "000000000000000000";
 
-            // Only the culture name is checked; a Windows display language differing from the
-            // culture picks the wrong title or none.
-            if (Thread.CurrentThread.CurrentCulture.ToString().Contains("ko-KR"))
+            // Only the UI culture name is checked; an unlisted Windows display language picks
+            // no title.
+            if (Thread.CurrentThread.CurrentUICulture.ToString().Contains("ko-KR"))
             {
                 unpinTitle = "작업 표시줄에서 제거";
             }
-            else if (Thread.CurrentThread.CurrentCulture.ToString().Contains("en-US"))
+            else if (Thread.CurrentThread.CurrentUICulture.ToString().Contains("en-US"))
             {
                 unpinTitle = "unpin from taskbar";
             }
-            else if (Thread.CurrentThread.CurrentCulture.ToString().Contains("pt-BR"))
+            else if (Thread.CurrentThread.CurrentUICulture.ToString().Contains("pt-BR"))
             {
                 unpinTitle = "desafixar da barra de tarefas";
             }
-            else if (Thread.CurrentThread.CurrentCulture.ToString().Contains("ar-SA"))
+            else if (Thread.CurrentThread.CurrentUICulture.ToString().Contains("ar-SA"))
             {
                 unpinTitle = "إزالة التثبيت من شريط المهام";
             }
