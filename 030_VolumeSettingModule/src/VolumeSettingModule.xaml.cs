@@ -245,7 +245,10 @@ namespace LG_Control_Center.VolumeSettingModule
         {
             // Marks a user drag. SliderChanged fires only while this is set, and SliderValue1
             // writes are ignored.
-            IsVolmeSliderDown = true;
+            if (e.ChangedButton == MouseButton.Left)
+            {
+                IsVolmeSliderDown = true;
+            }
         }
 
         private void slider1_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
