@@ -107,8 +107,8 @@ namespace ProgressControl51x51
         }
 
         /// <summary>
-        /// Starts cycling the frames. Each call detaches and reattaches the tick handler, and the interval
-        /// is set before the timer starts.
+        /// Starts cycling the frames. Each call detaches and reattaches the tick handler, and the
+        /// interval is set before the timer starts.
         /// </summary>
         public void Activate()
         {
