@@ -3058,8 +3058,8 @@ namespace LG_Control_Center
             {
                 Trace.WriteLine("Exception :" + ex.ToString());
             }
-            clkSecondScreenSet.Stop();
-            clkSecondScreenSet.Dispose();
+            ((Timer)sender).Stop();
+            ((Timer)sender).Dispose();
         }
 
         /// <summary>
@@ -3460,9 +3460,9 @@ namespace LG_Control_Center
             // This runs on a worker thread
 
             Trace.WriteLine("clkEarProtectionChangedEventFired_Elapsed");
-            // The timer in the field is stopped and closed before the work, so it fires only once.
-            clkEarProtectionChangedEventFired.Stop();
-            clkEarProtectionChangedEventFired.Close();
+            // The timer that fired is stopped and closed before the work, so each fires only once.
+            ((Timer)sender).Stop();
+            ((Timer)sender).Close();
 
             try
             {
@@ -5058,6 +5058,11 @@ namespace LG_Control_Center
                 {
                     DevEnum = new MMDeviceEnumerator();
                     Trace.WriteLine("MMDeviceEnumerator DevEnum = new MMDeviceEnumerator()");
+                    // The old endpoint's subscription is removed before the endpoint is replaced.
+                    if (mmdevice != null)
+                    {
+                        mmdevice.AudioEndpointVolume.OnVolumeNotification -= new AudioEndpointVolumeNotificationDelegate(OnAudioVolumeChanged);
+                    }
                     mmdevice = null;
                     mmdevice = DevEnum.GetDefaultAudioEndpoint(
                                                                      DataFlow.Render,
